@@ -51,8 +51,9 @@ public class MainMenuUIManager : MonoBehaviour {
 
 	public void AppOfTheDayPressed()
 	{
-		
+		GameObject.Find("SoundManager").GetComponent<SoundManager>().playSound();
 
+		FindObjectOfType<AdsInappManager>().GetComponent<AdsInappManager>().showAppOfTheDay();
 	} 
 
 	public void RateUsPressed()
